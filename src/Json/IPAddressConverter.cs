@@ -1,0 +1,30 @@
+using System;
+using System.Net;
+
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace BattleTech.Common.Json
+{
+	public class IPAddressConverter : JsonConverter
+	{
+		public override bool CanConvert(Type objectType)
+		{ 
+			return objectType == typeof(IPAddress); 
+		}
+
+		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+		{
+			var address = (IPAddress)value;
+			writer.WriteValue (address.ToString());
+		}
+
+		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+		{
+			var jsonString = JToken.Load(reader);
+
+			// Invalid address text makes IPAddress.Parse throw.
+			return IPAddress.Parse (jsonString.Value<string> ());
+		}
+	}
+}
