@@ -105,9 +105,7 @@ namespace BattleTech.Common.Events
 
         public override string ToString()
         {
-            // The format has no colon after "ErrorMessage", so the message runs straight into the
-            // label.
-            return string.Format("Result:{0}, ErrorCode:{1}, ErrorMessage{2}, Message:{3}", Result, ErrorCode, ErrorMessage, message);
+            return string.Format("Result:{0}, ErrorCode:{1}, ErrorMessage:{2}, Message:{3}", Result, ErrorCode, ErrorMessage, message);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace BattleTech.Common.Messages
         public override string ToString()
         {
             // ToString also tolerates Errors being set to null later.
-            return string.Format("ResponseCode:{0}, ErrorCode:{1}\nResponseBody{2}\nErrors:\n{3}",
+            return string.Format("ResponseCode:{0}, ErrorCode:{1}\nResponseBody:{2}\nErrors:\n{3}",
                                   ResponseCode.ToString(),
                                   ErrorCode.ToString(),
                                   string.IsNullOrEmpty(ResponseBody) ? "Not provided" : ResponseBody,

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 using BattleTech.Common.Services;
 using System.Reflection;
@@ -92,7 +93,7 @@ namespace BattleTech.Common.Models
 		/// </summary>
 		public void CacheClientTime()
 		{
-			this.values ["client_time"] = this.ClientTime.ToLongDateString();
+			this.values ["client_time"] = this.ClientTime.ToString("o", CultureInfo.InvariantCulture);
 			ClientTime = default(DateTime);
 		}
 
@@ -104,7 +105,7 @@ namespace BattleTech.Common.Models
 			string cachedTime = null;
 			if (values.TryGetValue ("client_time", out cachedTime)) 
 			{
-				ClientTime = DateTime.Parse (cachedTime);
+				ClientTime = DateTime.Parse (cachedTime, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
 				values.Remove ("client_time");
 			}
 		}
