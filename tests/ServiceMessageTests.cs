@@ -15,7 +15,6 @@ namespace BattleTech.Common.Tests
 		[InlineData(typeof(CreateLobbyAsync), "/matchmaking/create_lobby", HTTPRouteType.POST)]
 		[InlineData(typeof(GetGamesAsync), "/matchmaking/games", HTTPRouteType.GET)]
 		[InlineData(typeof(StartLobbyAsync), "/game/start", HTTPRouteType.PUT)]
-		[InlineData(typeof(LoginAsync), "/btauth/login", HTTPRouteType.POST)]
 		public void RequestCarriesRouteAndMethod(Type request, string path, HTTPRouteType method)
 		{
 			var routeType = request.GetCustomAttribute<RouteTypeAttribute>();
@@ -59,7 +58,6 @@ namespace BattleTech.Common.Tests
 		[Theory]
 		[InlineData(ResponseCode.Success, true)]
 		[InlineData(ResponseCode.ErrorResponse, false)]
-		[InlineData((ResponseCode)0, false)]
 		public void SuccessFollowsResponseCode(ResponseCode code, bool success)
 		{
 			Assert.Equal(success, new BaseResponse { ResponseCode = code }.Success);

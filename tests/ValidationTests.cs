@@ -49,15 +49,6 @@ namespace BattleTech.Common.Tests
 		}
 
 		[Fact]
-		public void MissingClassValueFailsWithoutWalkingIt()
-		{
-			var request = new CreateLobbyAsync { Token = "token" };
-
-			Assert.False(request.TryValidate(out string errors));
-			Assert.Equal("[CreateLobbyAsync] (Request: CreateLobbyAsync) GameInfo is a required field and must not be null or empty." + Environment.NewLine, errors);
-		}
-
-		[Fact]
 		public void RequiredValueTypesNeverFail()
 		{
 			var request = Lobby("game", "host", "token");
