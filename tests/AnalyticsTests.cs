@@ -19,6 +19,7 @@ namespace BattleTech.Common.Tests
 			Assert.Equal("", info.values["result"]);
 			Assert.Null(info.FloatValue);
 			var text = info.ToString();
+			Assert.StartsWith("Info:\nStartType: ", text);
 			Assert.Contains("EventName: login\n", text);
 			Assert.Contains("FloatValue: NULL\n", text);
 			Assert.Contains("\nmap: mapGeneral_Desert\n", text);

@@ -116,7 +116,7 @@ namespace BattleTech.Common.Models
 		/// </summary>
 		public override string ToString ()
 		{
-			var str = "Info";
+			var str = "Info:\n";
 
 			var tp = GetType ();
 			var foundProps = tp.GetProperties (BindingFlags.Public | BindingFlags.Instance);
