@@ -41,6 +41,7 @@ namespace BattleTech.Common.Tests
 			var back = JsonConvert.DeserializeObject<PlayerEndpoint>("{\"LocalEndPoint\":null}", Settings);
 
 			Assert.Null(back.LocalEndPoint);
+			Assert.Null(JsonConvert.DeserializeObject<IPAddress>("null", Settings));
 		}
 
 		[Theory]

@@ -21,6 +21,11 @@ namespace BattleTech.Common.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
+			// A JSON null reads back as a null address.
+			if (reader.TokenType == JsonToken.Null) {
+				return null;
+			}
+
 			var jsonString = JToken.Load(reader);
 
 			// Invalid address text makes IPAddress.Parse throw.
