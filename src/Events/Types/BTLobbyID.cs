@@ -41,14 +41,14 @@ namespace BattleTech.Common.Events.Types
         /// </summary>
         public override string ToString()
         {
-            var p = Encoding.UTF8.GetBytes(CreatorPlayerID);
+            var creatorBytes = Encoding.UTF8.GetBytes(CreatorPlayerID);
             // ServerToken must parse as a Guid or this throws. Create(string) gives the token back
             // in the Guid's lowercase hyphenated form.
-            var s = new Guid(ServerToken).ToByteArray();
+            var tokenBytes = new Guid(ServerToken).ToByteArray();
             // Example: creator "ab" gives 4 + 2 + 16 = 22 bytes, which Base64 turns into 32
             // characters.
-            var n = Combine(BattleTechServicesID.Data, p, s);
-            return Convert.ToBase64String(n);
+            var bytes = Combine(BattleTechServicesID.Data, creatorBytes, tokenBytes);
+            return Convert.ToBase64String(bytes);
         }
 
         /// <summary>
@@ -59,20 +59,17 @@ namespace BattleTech.Common.Events.Types
         {
             var inBytes = Convert.FromBase64String(fromString);
 
-            var countOfBTIDBytes = inBytes.Take(4).ToArray();
+            var serverIdBytes = inBytes.Take(4).ToArray();
 
-            var cutOffServerBytes = inBytes.Skip(inBytes.Length - 16).ToArray();
-            var cutOffCreatorBytes = inBytes.Skip(countOfBTIDBytes.Length)
-                .Take(inBytes.Length - cutOffServerBytes.Length - countOfBTIDBytes.Length).ToArray();
-
-            var server = cutOffServerBytes;
-            var creatorID = cutOffCreatorBytes;
+            var tokenBytes = inBytes.Skip(inBytes.Length - 16).ToArray();
+            var creatorBytes = inBytes.Skip(serverIdBytes.Length)
+                .Take(inBytes.Length - tokenBytes.Length - serverIdBytes.Length).ToArray();
 
             var id = new BTLobbyID
             {
-                ServerToken = new Guid(server).ToString(),
-                CreatorPlayerID = Encoding.UTF8.GetString(creatorID),
-                BattleTechServicesID = new BTServerID(countOfBTIDBytes)
+                ServerToken = new Guid(tokenBytes).ToString(),
+                CreatorPlayerID = Encoding.UTF8.GetString(creatorBytes),
+                BattleTechServicesID = new BTServerID(serverIdBytes)
             };
 
             return id;
