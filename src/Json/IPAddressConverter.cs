@@ -26,10 +26,10 @@ namespace BattleTech.Common.Json
 				return null;
 			}
 
-			var jsonString = JToken.Load(reader);
+			var token = JToken.Load(reader);
 
 			// Invalid address text makes IPAddress.Parse throw.
-			return IPAddress.Parse (jsonString.Value<string> ());
+			return IPAddress.Parse (token.Value<string> ());
 		}
 	}
 }
